@@ -137,7 +137,7 @@ namespace GeneXus.Data.NTier {
       public void SetParameter( int position ,
                                 short value )
       {
-         command.Parameters.AddWithValue( (string)((Object[])parms[position - 1])[0], value );
+         SetParameter( position, (long)value );
       }
 
       public void SetParameter( int position ,
