@@ -4,7 +4,7 @@ using GeneXus.Data;
 namespace GeneXus.Programs {
    public class secuserasociacorredor__sc3 : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] GENERATED_DEFINITIONS;
+      private static GeneXus.Data.NTier.ADO.CursorDef[] definitions;
       public GeneXus.Data.NTier.ICursor[] getCursors()
       {
          cursorDefinitions();
@@ -14,9 +14,9 @@ namespace GeneXus.Programs {
 
       private void cursorDefinitions()
       {
-         if ( GENERATED_DEFINITIONS == null )
+         if ( definitions == null )
          {
-            GENERATED_DEFINITIONS = new GeneXus.Data.NTier.ADO.CursorDef[0];
+            definitions = new GeneXus.Data.NTier.ADO.CursorDef[0];
 
          }
       }
@@ -42,7 +42,7 @@ namespace GeneXus.Programs {
 
    public class secuserasociacorredor__sof : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] GENERATED_DEFINITIONS;
+      private static GeneXus.Data.NTier.ADO.CursorDef[] definitions;
       public GeneXus.Data.NTier.ICursor[] getCursors()
       {
          cursorDefinitions();
@@ -52,9 +52,9 @@ namespace GeneXus.Programs {
 
       private void cursorDefinitions()
       {
-         if ( GENERATED_DEFINITIONS == null )
+         if ( definitions == null )
          {
-            GENERATED_DEFINITIONS = new GeneXus.Data.NTier.ADO.CursorDef[0];
+            definitions = new GeneXus.Data.NTier.ADO.CursorDef[0];
 
          }
       }
@@ -80,23 +80,23 @@ namespace GeneXus.Programs {
 
    public class secuserasociacorredor__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
    {
-      private static GeneXus.Data.NTier.ADO.CursorDef[] GENERATED_DEFINITIONS;
+      private static GeneXus.Data.NTier.ADO.CursorDef[] definitions;
       public GeneXus.Data.NTier.ICursor[] getCursors()
       {
          cursorDefinitions();
          GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[6];
-         cursors[0] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[0]);
-         cursors[1] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[1]);
-         cursors[2] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[2]);
-         cursors[3] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[3]);
-         cursors[4] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[4]);
-         cursors[5] = new GeneXus.Data.NTier.ADO.ForEachCursor(GENERATED_DEFINITIONS[5]);
+         cursors[0] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[0]);
+         cursors[1] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[1]);
+         cursors[2] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[2]);
+         cursors[3] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[3]);
+         cursors[4] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[4]);
+         cursors[5] = new GeneXus.Data.NTier.ADO.ForEachCursor(definitions[5]);
          return cursors;
       }
 
       private void cursorDefinitions()
       {
-         if ( GENERATED_DEFINITIONS == null )
+         if ( definitions == null )
          {
             Object[] prmH003K2;
               prmH003K2 = new Object[] {
@@ -124,7 +124,7 @@ namespace GeneXus.Programs {
               new Object[] {"@AV9PCCorredorId",SqlDbType.Decimal,10,0} ,
               new Object[] {"@AV8SecUserId",SqlDbType.SmallInt,4,0}
             };
-            GENERATED_DEFINITIONS = new GeneXus.Data.NTier.ADO.CursorDef[6] {
+            definitions = new GeneXus.Data.NTier.ADO.CursorDef[6] {
                  new GeneXus.Data.NTier.ADO.CursorDef("H003K2", "SELECT [SecUserId], [SecUserDescripcion] FROM [SecUser] WHERE [SecUserId] = @AV8SecUserId ORDER BY [SecUserId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH003K2,1, GxCacheFrequency.OFF,true,true )
                ,new GeneXus.Data.NTier.ADO.CursorDef("H003K3", "SELECT [SecUserId] FROM [SecUser] WHERE [SecUserId] = @AV8SecUserId ORDER BY [SecUserId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH003K3,1, GxCacheFrequency.OFF,false,true )
                ,new GeneXus.Data.NTier.ADO.CursorDef("H003K4", "SELECT [PCCorredorId], [CorredorNombreCompleto] FROM [PCCorredor] ORDER BY [CorredorNombreCompleto] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH003K4,100, GxCacheFrequency.OFF,true,false )
