@@ -8,8 +8,7 @@ namespace GeneXus.Programs {
       public GeneXus.Data.NTier.ICursor[] getCursors()
       {
          cursorDefinitions();
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[0];
-         return cursors;
+         return new GeneXus.Data.NTier.ADO.Cursor[0];
       }
 
       private void cursorDefinitions()
@@ -46,8 +45,7 @@ namespace GeneXus.Programs {
       public GeneXus.Data.NTier.ICursor[] getCursors()
       {
          cursorDefinitions();
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[0];
-         return cursors;
+         return new GeneXus.Data.NTier.ADO.Cursor[0];
       }
 
       private void cursorDefinitions()
